@@ -1,0 +1,114 @@
+public partial class MainForm
+{
+	private void OnOpenFileClick(object sender, System.EventArgs e)
+	{
+		var seedGenerator = new SeedGenerator(1838193414u);
+		SetInitialDirectory(openFileDialog, filePath);
+		if (ShowDialog(openFileDialog) == System.Windows.Forms.DialogResult.OK)
+		{
+			seedGenerator.NextValue(1, 1505756496u);
+			var selectedFile = GetFileName(openFileDialog);
+			System.IO.FileStream fileStream;
+			System.IO.BinaryReader binaryReader;
+			
+			try
+			{
+				seedGenerator.NextValue(9, 3800708357u);
+				fileStream = OpenFileStream(selectedFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				binaryReader = CreateBinaryReader(fileStream);
+				
+				// The header is eight 4-byte floats, a speed then a threshold for each set in this
+				// fixed order. The file must have been written in exactly this order.
+				glyphSetOne.BaseSpeed = ReadSingle(binaryReader);
+				glyphSetOne.Threshold = ReadSingle(binaryReader);
+				glyphSetTwo.BaseSpeed = ReadSingle(binaryReader);
+				glyphSetTwo.Threshold = ReadSingle(binaryReader);
+				glyphSetThree.BaseSpeed = ReadSingle(binaryReader);
+				glyphSetThree.Threshold = ReadSingle(binaryReader);
+				bottomPanel.BaseSpeed = ReadSingle(binaryReader);
+				bottomPanel.Threshold = ReadSingle(binaryReader);
+				
+				// Entries are interleaved: for each index, nine values for set one, then set two,
+				// set three and the bottom panel, so 36 floats (144 bytes) per index. The bound is
+				// evaluated on every pass.
+				for (var i = 0; i < Module1.ba<int>(168286447u ^ seedGenerator.NextValue(6, 1135566628u)); i++)
+				{
+					glyphSetOne.XPositions[i] = ReadSingle(binaryReader);
+					glyphSetOne.YPositions[i] = ReadSingle(binaryReader);
+					glyphSetOne.Directions[i] = ReadSingle(binaryReader);
+					glyphSetOne.Accelerations[i] = ReadSingle(binaryReader);
+					glyphSetOne.Angles[i] = ReadSingle(binaryReader);
+					glyphSetOne.Velocities[i] = ReadSingle(binaryReader);
+					glyphSetOne.Scales[i] = ReadSingle(binaryReader);
+					glyphSetOne.Levels[i] = ReadSingle(binaryReader);
+					glyphSetOne.Sizes[i] = ReadSingle(binaryReader);
+					
+					glyphSetTwo.XPositions[i] = ReadSingle(binaryReader);
+					glyphSetTwo.YPositions[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Directions[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Accelerations[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Angles[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Velocities[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Scales[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Levels[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Sizes[i] = ReadSingle(binaryReader);
+					
+					glyphSetThree.XPositions[i] = ReadSingle(binaryReader);
+					glyphSetThree.YPositions[i] = ReadSingle(binaryReader);
+					glyphSetThree.Directions[i] = ReadSingle(binaryReader);
+					glyphSetThree.Accelerations[i] = ReadSingle(binaryReader);
+					glyphSetThree.Angles[i] = ReadSingle(binaryReader);
+					glyphSetThree.Velocities[i] = ReadSingle(binaryReader);
+					glyphSetThree.Scales[i] = ReadSingle(binaryReader);
+					glyphSetThree.Levels[i] = ReadSingle(binaryReader);
+					glyphSetThree.Sizes[i] = ReadSingle(binaryReader);
+					
+					bottomPanel.XPositions[i] = ReadSingle(binaryReader);
+					bottomPanel.YPositions[i] = ReadSingle(binaryReader);
+					bottomPanel.Directions[i] = ReadSingle(binaryReader);
+					bottomPanel.Accelerations[i] = ReadSingle(binaryReader);
+					bottomPanel.Angles[i] = ReadSingle(binaryReader);
+					bottomPanel.Velocities[i] = ReadSingle(binaryReader);
+					bottomPanel.Scales[i] = ReadSingle(binaryReader);
+					bottomPanel.Levels[i] = ReadSingle(binaryReader);
+					bottomPanel.Sizes[i] = ReadSingle(binaryReader);
+				}
+				
+				CloseReader(binaryReader);
+				CloseStream(fileStream);
+				SetItemText(statusLabel, "|  File is loaded");
+			}
+			catch (System.IO.IOException)
+			{
+				SetItemText(statusLabel, "|  Unable to load file");
+			}
+		}
+		
+		SetItemText(statusLabel, " ");
+	}
+	
+	public static void ShowAboutBox()
+	{
+		RunForm(new AboutBox());
+	}
+	
+	private void OnAboutClick(object sender, System.EventArgs e)
+	{
+		// The about box runs on its own thread, so this handler returns without waiting for it.
+		StartThread(CreateThread(new System.Threading.ThreadStart(ShowAboutBox)));
+	}
+	
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing)
+		{
+			// components stays null when the form holds no designer components.
+			if (components != null)
+			{
+				DisposeObject(components);
+			}
+		}
+		
+		base.Dispose(disposing);
+	}
+}
