@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-public partial class Form1 : Form
+public partial class MainForm : Form
 {
     private void ToggleCheckBox(CheckBox checkBox)
     {
@@ -204,43 +204,43 @@ public partial class Form1 : Form
                     // values.
                     bw.Write(glyphSetOne.XPositions[i]);
                     bw.Write(glyphSetOne.YPositions[i]);
-                    bw.Write(glyphSetOne._dV3tkTsotiHa7Zy4EsiGHEJH5V6[i]);
+                    bw.Write(glyphSetOne.Extras[i]);
                     bw.Write(glyphSetOne.Accelerations[i]);
                     bw.Write(glyphSetOne.Angles[i]);
                     bw.Write(glyphSetOne.Velocities[i]);
                     bw.Write(glyphSetOne.Scales[i]);
                     bw.Write(glyphSetOne.Levels[i]);
-                    bw.Write(glyphSetOne._A3MaGexgDojrorclvpyAJUUWAPKA[i]);
+                    bw.Write(glyphSetOne.Offsets[i]);
 
                     bw.Write(glyphSetTwo.XPositions[i]);
                     bw.Write(glyphSetTwo.YPositions[i]);
-                    bw.Write(glyphSetTwo._dV3tkTsotiHa7Zy4EsiGHEJH5V6[i]);
+                    bw.Write(glyphSetTwo.Extras[i]);
                     bw.Write(glyphSetTwo.Accelerations[i]);
                     bw.Write(glyphSetTwo.Angles[i]);
                     bw.Write(glyphSetTwo.Velocities[i]);
                     bw.Write(glyphSetTwo.Scales[i]);
                     bw.Write(glyphSetTwo.Levels[i]);
-                    bw.Write(glyphSetTwo._A3MaGexgDojrorclvpyAJUUWAPKA[i]);
+                    bw.Write(glyphSetTwo.Offsets[i]);
 
                     bw.Write(glyphSetThree.XPositions[i]);
                     bw.Write(glyphSetThree.YPositions[i]);
-                    bw.Write(glyphSetThree._dV3tkTsotiHa7Zy4EsiGHEJH5V6[i]);
+                    bw.Write(glyphSetThree.Extras[i]);
                     bw.Write(glyphSetThree.Accelerations[i]);
                     bw.Write(glyphSetThree.Angles[i]);
                     bw.Write(glyphSetThree.Velocities[i]);
                     bw.Write(glyphSetThree.Scales[i]);
                     bw.Write(glyphSetThree.Levels[i]);
-                    bw.Write(glyphSetThree._A3MaGexgDojrorclvpyAJUUWAPKA[i]);
+                    bw.Write(glyphSetThree.Offsets[i]);
 
                     bw.Write(bottomPanel.XPositions[i]);
                     bw.Write(bottomPanel.YPositions[i]);
-                    bw.Write(bottomPanel._dV3tkTsotiHa7Zy4EsiGHEJH5V6[i]);
+                    bw.Write(bottomPanel.Extras[i]);
                     bw.Write(bottomPanel.Accelerations[i]);
                     bw.Write(bottomPanel.Angles[i]);
                     bw.Write(bottomPanel.Velocities[i]);
                     bw.Write(bottomPanel.Scales[i]);
                     bw.Write(bottomPanel.Levels[i]);
-                    bw.Write(bottomPanel._A3MaGexgDojrorclvpyAJUUWAPKA[i]);
+                    bw.Write(bottomPanel.Offsets[i]);
                 }
 
                 // Closing the BinaryWriter flushes its buffered bytes into the stream before the

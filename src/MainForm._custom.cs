@@ -2,18 +2,15 @@ public partial class MainForm
 {
 	private void OnOpenFileClick(object sender, System.EventArgs e)
 	{
-		var seedGenerator = new SeedGenerator(1838193414u);
 		SetInitialDirectory(openFileDialog, filePath);
 		if (ShowDialog(openFileDialog) == System.Windows.Forms.DialogResult.OK)
 		{
-			seedGenerator.NextValue(1, 1505756496u);
 			var selectedFile = GetFileName(openFileDialog);
 			System.IO.FileStream fileStream;
 			System.IO.BinaryReader binaryReader;
 			
 			try
 			{
-				seedGenerator.NextValue(9, 3800708357u);
 				fileStream = OpenFileStream(selectedFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				binaryReader = CreateBinaryReader(fileStream);
 				
@@ -31,47 +28,47 @@ public partial class MainForm
 				// Entries are interleaved: for each index, nine values for set one, then set two,
 				// set three and the bottom panel, so 36 floats (144 bytes) per index. The bound is
 				// evaluated on every pass.
-				for (var i = 0; i < Module1.ba<int>(168286447u ^ seedGenerator.NextValue(6, 1135566628u)); i++)
+				for (var i = 0; i < glyphSetOne.XPositions.Length; i++)
 				{
 					glyphSetOne.XPositions[i] = ReadSingle(binaryReader);
 					glyphSetOne.YPositions[i] = ReadSingle(binaryReader);
-					glyphSetOne.Directions[i] = ReadSingle(binaryReader);
+					glyphSetOne.Extras[i] = ReadSingle(binaryReader);
 					glyphSetOne.Accelerations[i] = ReadSingle(binaryReader);
 					glyphSetOne.Angles[i] = ReadSingle(binaryReader);
 					glyphSetOne.Velocities[i] = ReadSingle(binaryReader);
 					glyphSetOne.Scales[i] = ReadSingle(binaryReader);
 					glyphSetOne.Levels[i] = ReadSingle(binaryReader);
-					glyphSetOne.Sizes[i] = ReadSingle(binaryReader);
+					glyphSetOne.Offsets[i] = ReadSingle(binaryReader);
 					
 					glyphSetTwo.XPositions[i] = ReadSingle(binaryReader);
 					glyphSetTwo.YPositions[i] = ReadSingle(binaryReader);
-					glyphSetTwo.Directions[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Extras[i] = ReadSingle(binaryReader);
 					glyphSetTwo.Accelerations[i] = ReadSingle(binaryReader);
 					glyphSetTwo.Angles[i] = ReadSingle(binaryReader);
 					glyphSetTwo.Velocities[i] = ReadSingle(binaryReader);
 					glyphSetTwo.Scales[i] = ReadSingle(binaryReader);
 					glyphSetTwo.Levels[i] = ReadSingle(binaryReader);
-					glyphSetTwo.Sizes[i] = ReadSingle(binaryReader);
+					glyphSetTwo.Offsets[i] = ReadSingle(binaryReader);
 					
 					glyphSetThree.XPositions[i] = ReadSingle(binaryReader);
 					glyphSetThree.YPositions[i] = ReadSingle(binaryReader);
-					glyphSetThree.Directions[i] = ReadSingle(binaryReader);
+					glyphSetThree.Extras[i] = ReadSingle(binaryReader);
 					glyphSetThree.Accelerations[i] = ReadSingle(binaryReader);
 					glyphSetThree.Angles[i] = ReadSingle(binaryReader);
 					glyphSetThree.Velocities[i] = ReadSingle(binaryReader);
 					glyphSetThree.Scales[i] = ReadSingle(binaryReader);
 					glyphSetThree.Levels[i] = ReadSingle(binaryReader);
-					glyphSetThree.Sizes[i] = ReadSingle(binaryReader);
+					glyphSetThree.Offsets[i] = ReadSingle(binaryReader);
 					
 					bottomPanel.XPositions[i] = ReadSingle(binaryReader);
 					bottomPanel.YPositions[i] = ReadSingle(binaryReader);
-					bottomPanel.Directions[i] = ReadSingle(binaryReader);
+					bottomPanel.Extras[i] = ReadSingle(binaryReader);
 					bottomPanel.Accelerations[i] = ReadSingle(binaryReader);
 					bottomPanel.Angles[i] = ReadSingle(binaryReader);
 					bottomPanel.Velocities[i] = ReadSingle(binaryReader);
 					bottomPanel.Scales[i] = ReadSingle(binaryReader);
 					bottomPanel.Levels[i] = ReadSingle(binaryReader);
-					bottomPanel.Sizes[i] = ReadSingle(binaryReader);
+					bottomPanel.Offsets[i] = ReadSingle(binaryReader);
 				}
 				
 				CloseReader(binaryReader);

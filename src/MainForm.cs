@@ -8,6 +8,12 @@ using System.Windows.Forms;
 
 public partial class MainForm : Form
 {
+    public MainForm()
+    {
+        InitializeComponent();
+        filePath = GetCurrentDirectory();
+    }
+
     /// <summary>
     /// Environment.CurrentDirectory is shared by the whole process, and a file dialog can change it
     /// unless its RestoreDirectory is set.
@@ -312,16 +318,20 @@ public partial class MainForm : Form
 
     private class GameValues
     {
+        // Every array of every set holds the same number of entries, which SaveFile and
+        // OnOpenFileClick take from XPositions.Length.
+        private const int EntryCount = 3;
+
         public float BaseSpeed;
-        public float[] XPositions;
-        public float[] YPositions;
-        public float[] Velocities;
-        public float[] Accelerations;
-        public float[] Extras;
-        public float[] Scales;
-        public float[] Angles;
-        public float[] Offsets;
-        public float[] Levels;
+        public float[] XPositions = new float[EntryCount];
+        public float[] YPositions = new float[EntryCount];
+        public float[] Velocities = new float[EntryCount];
+        public float[] Accelerations = new float[EntryCount];
+        public float[] Extras = new float[EntryCount];
+        public float[] Scales = new float[EntryCount];
+        public float[] Angles = new float[EntryCount];
+        public float[] Offsets = new float[EntryCount];
+        public float[] Levels = new float[EntryCount];
         public float Threshold;
     }
 }
