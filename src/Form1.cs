@@ -169,6 +169,7 @@ public partial class MainForm : Form
 
     private void SaveFile(object sender, EventArgs e)
     {
+        statusLabel.Text = " ";
         // This is set on every save, so the dialog always opens at filePath.
         saveDialog.InitialDirectory = filePath;
         //If it shows. Selected it, Save As at FileName. Specified it in A String
@@ -178,83 +179,82 @@ public partial class MainForm : Form
             // FileMode.Create replaces any existing file with the same name.
             try
             {
-                // Create File.
-                FileStream fs = new FileStream(filename, System.IO.FileMode.Create, FileAccess.Write);
-                BinaryWriter bw = new BinaryWriter(fs);
-
-                // The file starts with eight header values, BaseSpeed then Threshold for each set
-                // in the fixed order one, two, three, bottomPanel. A reader must use the same
-                // order and the same field types.
-                bw.Write(glyphSetOne.BaseSpeed);
-                bw.Write(glyphSetOne.Threshold);
-                bw.Write(glyphSetTwo.BaseSpeed);
-                bw.Write(glyphSetTwo.Threshold);
-                bw.Write(glyphSetThree.BaseSpeed);
-                bw.Write(glyphSetThree.Threshold);
-                bw.Write(bottomPanel.BaseSpeed);
-                bw.Write(bottomPanel.Threshold);
-
-                // The count of records comes only from glyphSetOne.XPositions.Length. Every array
-                // of all four sets must hold at least that many entries, or the loop throws
-                // IndexOutOfRangeException, which the IOException handler does not catch.
-                for (int i = 0; i < glyphSetOne.XPositions.Length; i++)
+                // Create File. The using blocks close the writer and the file even when a write fails.
+                using (FileStream fs = new FileStream(filename, System.IO.FileMode.Create, FileAccess.Write))
+                using (BinaryWriter bw = new BinaryWriter(fs))
                 {
-                    // Each index writes nine values per set, in the same set order as the header.
-                    // With three entries that is 8 header values plus 3 × 4 × 9 = 108 record
-                    // values.
-                    bw.Write(glyphSetOne.XPositions[i]);
-                    bw.Write(glyphSetOne.YPositions[i]);
-                    bw.Write(glyphSetOne.Extras[i]);
-                    bw.Write(glyphSetOne.Accelerations[i]);
-                    bw.Write(glyphSetOne.Angles[i]);
-                    bw.Write(glyphSetOne.Velocities[i]);
-                    bw.Write(glyphSetOne.Scales[i]);
-                    bw.Write(glyphSetOne.Levels[i]);
-                    bw.Write(glyphSetOne.Offsets[i]);
+                    // The file starts with eight header values, BaseSpeed then Threshold for each set
+                    // in the fixed order one, two, three, bottomPanel. A reader must use the same
+                    // order and the same field types.
+                    bw.Write(glyphSetOne.BaseSpeed);
+                    bw.Write(glyphSetOne.Threshold);
+                    bw.Write(glyphSetTwo.BaseSpeed);
+                    bw.Write(glyphSetTwo.Threshold);
+                    bw.Write(glyphSetThree.BaseSpeed);
+                    bw.Write(glyphSetThree.Threshold);
+                    bw.Write(bottomPanel.BaseSpeed);
+                    bw.Write(bottomPanel.Threshold);
 
-                    bw.Write(glyphSetTwo.XPositions[i]);
-                    bw.Write(glyphSetTwo.YPositions[i]);
-                    bw.Write(glyphSetTwo.Extras[i]);
-                    bw.Write(glyphSetTwo.Accelerations[i]);
-                    bw.Write(glyphSetTwo.Angles[i]);
-                    bw.Write(glyphSetTwo.Velocities[i]);
-                    bw.Write(glyphSetTwo.Scales[i]);
-                    bw.Write(glyphSetTwo.Levels[i]);
-                    bw.Write(glyphSetTwo.Offsets[i]);
+                    // The count of records comes only from glyphSetOne.XPositions.Length. Every array
+                    // of all four sets must hold at least that many entries, or the loop throws
+                    // IndexOutOfRangeException, which the IOException handler does not catch.
+                    for (int i = 0; i < glyphSetOne.XPositions.Length; i++)
+                    {
+                        // Each index writes nine values per set, in the same set order as the header.
+                        // With three entries that is 8 header values plus 3 × 4 × 9 = 108 record
+                        // values.
+                        bw.Write(glyphSetOne.XPositions[i]);
+                        bw.Write(glyphSetOne.YPositions[i]);
+                        bw.Write(glyphSetOne.Extras[i]);
+                        bw.Write(glyphSetOne.Accelerations[i]);
+                        bw.Write(glyphSetOne.Angles[i]);
+                        bw.Write(glyphSetOne.Velocities[i]);
+                        bw.Write(glyphSetOne.Scales[i]);
+                        bw.Write(glyphSetOne.Levels[i]);
+                        bw.Write(glyphSetOne.Offsets[i]);
 
-                    bw.Write(glyphSetThree.XPositions[i]);
-                    bw.Write(glyphSetThree.YPositions[i]);
-                    bw.Write(glyphSetThree.Extras[i]);
-                    bw.Write(glyphSetThree.Accelerations[i]);
-                    bw.Write(glyphSetThree.Angles[i]);
-                    bw.Write(glyphSetThree.Velocities[i]);
-                    bw.Write(glyphSetThree.Scales[i]);
-                    bw.Write(glyphSetThree.Levels[i]);
-                    bw.Write(glyphSetThree.Offsets[i]);
+                        bw.Write(glyphSetTwo.XPositions[i]);
+                        bw.Write(glyphSetTwo.YPositions[i]);
+                        bw.Write(glyphSetTwo.Extras[i]);
+                        bw.Write(glyphSetTwo.Accelerations[i]);
+                        bw.Write(glyphSetTwo.Angles[i]);
+                        bw.Write(glyphSetTwo.Velocities[i]);
+                        bw.Write(glyphSetTwo.Scales[i]);
+                        bw.Write(glyphSetTwo.Levels[i]);
+                        bw.Write(glyphSetTwo.Offsets[i]);
 
-                    bw.Write(bottomPanel.XPositions[i]);
-                    bw.Write(bottomPanel.YPositions[i]);
-                    bw.Write(bottomPanel.Extras[i]);
-                    bw.Write(bottomPanel.Accelerations[i]);
-                    bw.Write(bottomPanel.Angles[i]);
-                    bw.Write(bottomPanel.Velocities[i]);
-                    bw.Write(bottomPanel.Scales[i]);
-                    bw.Write(bottomPanel.Levels[i]);
-                    bw.Write(bottomPanel.Offsets[i]);
+                        bw.Write(glyphSetThree.XPositions[i]);
+                        bw.Write(glyphSetThree.YPositions[i]);
+                        bw.Write(glyphSetThree.Extras[i]);
+                        bw.Write(glyphSetThree.Accelerations[i]);
+                        bw.Write(glyphSetThree.Angles[i]);
+                        bw.Write(glyphSetThree.Velocities[i]);
+                        bw.Write(glyphSetThree.Scales[i]);
+                        bw.Write(glyphSetThree.Levels[i]);
+                        bw.Write(glyphSetThree.Offsets[i]);
+
+                        bw.Write(bottomPanel.XPositions[i]);
+                        bw.Write(bottomPanel.YPositions[i]);
+                        bw.Write(bottomPanel.Extras[i]);
+                        bw.Write(bottomPanel.Accelerations[i]);
+                        bw.Write(bottomPanel.Angles[i]);
+                        bw.Write(bottomPanel.Velocities[i]);
+                        bw.Write(bottomPanel.Scales[i]);
+                        bw.Write(bottomPanel.Levels[i]);
+                        bw.Write(bottomPanel.Offsets[i]);
+                    }
+
+                    // Closing the BinaryWriter flushes its buffered bytes into the stream before the
+                    // stream is closed.
+                    bw.Close();
+                    fs.Close();
+                    statusLabel.Text = "|  File is saved";
                 }
-
-                // Closing the BinaryWriter flushes its buffered bytes into the stream before the
-                // stream is closed.
-                bw.Close();
-                fs.Close();
-                statusLabel.Text = "|  File is saved";
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 statusLabel.Text = "|  Unable to save file";
             }
         }
-
-        statusLabel.Text = " ";
     }
 }

@@ -2,17 +2,24 @@ public partial class MainForm
 {
 	private void OnOpenFileClick(object sender, System.EventArgs e)
 	{
+		SetItemText(statusLabel, " ");
 		SetInitialDirectory(openFileDialog, filePath);
 		if (ShowDialog(openFileDialog) == System.Windows.Forms.DialogResult.OK)
 		{
 			var selectedFile = GetFileName(openFileDialog);
-			System.IO.FileStream fileStream;
+			System.IO.FileStream fileStream = null;
 			System.IO.BinaryReader binaryReader;
 			
 			try
 			{
 				fileStream = OpenFileStream(selectedFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				binaryReader = CreateBinaryReader(fileStream);
+				
+				// A file shorter than the header and all entries is refused before any value is replaced.
+				if (fileStream.Length < (8 + glyphSetOne.XPositions.Length * 36) * 4)
+				{
+					throw new System.IO.EndOfStreamException();
+				}
 				
 				// The header is eight 4-byte floats, a speed then a threshold for each set in this
 				// fixed order. The file must have been written in exactly this order.
@@ -75,13 +82,19 @@ public partial class MainForm
 				CloseStream(fileStream);
 				SetItemText(statusLabel, "|  File is loaded");
 			}
-			catch (System.IO.IOException)
+			catch (System.Exception ex) when (ex is System.IO.IOException || ex is System.UnauthorizedAccessException)
 			{
 				SetItemText(statusLabel, "|  Unable to load file");
 			}
+			finally
+			{
+				// The file is closed here too when a read fails, so it does not stay open.
+				if (fileStream != null)
+				{
+					CloseStream(fileStream);
+				}
+			}
 		}
-		
-		SetItemText(statusLabel, " ");
 	}
 	
 	public static void ShowAboutBox()

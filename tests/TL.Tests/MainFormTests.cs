@@ -65,7 +65,7 @@ public class MainFormTests
             usable = form.Visible && form.Enabled;
         });
         Assert.True(usable);
-        Assert.Equal(1f, Field(Field(form, "glyphSetOne"), "BaseSpeed"));
+        Assert.Equal(0f, Field(Field(form, "glyphSetOne"), "BaseSpeed"));
     }
 
     [Fact]
