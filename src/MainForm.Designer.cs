@@ -21,19 +21,19 @@ public partial class MainForm
     private GameValues glyphSetThree = new GameValues();
     private GameValues bottomPanel = new GameValues();
 
-    private bool _fNcj0aG4wdsQ2dYbd7AoggAcQKBA;
-    private bool isPaused;
-    private bool isDirty;
-    private bool isLoaded;
-    private bool isValid;
-    private bool isSaving;
-    private bool _zFo3hL9bTJuAJX8sUR591VarHVT;
-    private bool hasChanges;
-    private bool isEnabledMode;
+    private bool optionOne;
+    private bool optionTwo;
+    private bool optionThree;
+    private bool optionFour;
+    private bool optionFive;
+    private bool optionSix;
+    private bool optionSeven;
+    private bool optionEight;
+    private bool optionNine;
     private bool optionTen;
     private bool optionEleven;
-    private bool _IJiAh3sixyCtADnGj9GsJ7N7ifZ;
-    private bool debugMode;
+    private bool optionTwelve;
+    private bool optionThirteen;
     private bool optionFourteen;
 
     private void InitializeComponent()

@@ -51,47 +51,47 @@ public partial class MainForm : Form
     /// </summary>
     private void SetOptionOne(object sender, EventArgs e)
     {
-        _fNcj0aG4wdsQ2dYbd7AoggAcQKBA = true;
+        optionOne = true;
     }
 
     private void SetOptionTwo(object sender, EventArgs e)
     {
-        isPaused = true;
+        optionTwo = true;
     }
 
     private void SetOptionThree(object sender, EventArgs e)
     {
-        isDirty = true;
+        optionThree = true;
     }
 
     private void SetOptionFour(object sender, EventArgs e)
     {
-        isLoaded = true;
+        optionFour = true;
     }
 
     private void SetOptionFive(object sender, EventArgs e)
     {
-        isValid = true;
+        optionFive = true;
     }
 
     private void SetOptionSix(object sender, EventArgs e)
     {
-        isSaving = true;
+        optionSix = true;
     }
 
     private void SetOptionSeven(object sender, EventArgs e)
     {
-        _zFo3hL9bTJuAJX8sUR591VarHVT = true;
+        optionSeven = true;
     }
 
     private void SetOptionEight(object sender, EventArgs e)
     {
-        hasChanges = true;
+        optionEight = true;
     }
 
     private void SetOptionNine(object sender, EventArgs e)
     {
-        isEnabledMode = true;
+        optionNine = true;
     }
 
     private void SetOptionTen(object sender, EventArgs e)
@@ -106,12 +106,12 @@ public partial class MainForm : Form
 
     private void SetOptionTwelve(object sender, EventArgs e)
     {
-        _IJiAh3sixyCtADnGj9GsJ7N7ifZ = true;
+        optionTwelve = true;
     }
 
     private void SetOptionThirteen(object sender, EventArgs e)
     {
-        debugMode = true;
+        optionThirteen = true;
     }
 
     private void SetOptionFourteen(object sender, EventArgs e)

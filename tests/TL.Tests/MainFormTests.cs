@@ -14,9 +14,9 @@ public class MainFormTests
 {
     private static readonly string[] FlagNames =
     {
-        "_fNcj0aG4wdsQ2dYbd7AoggAcQKBA", "isPaused", "isDirty", "isLoaded", "isValid", "isSaving",
-        "_zFo3hL9bTJuAJX8sUR591VarHVT", "hasChanges", "isEnabledMode", "optionTen", "optionEleven",
-        "_IJiAh3sixyCtADnGj9GsJ7N7ifZ", "debugMode", "optionFourteen",
+        "optionOne", "optionTwo", "optionThree", "optionFour", "optionFive", "optionSix",
+        "optionSeven", "optionEight", "optionNine", "optionTen", "optionEleven",
+        "optionTwelve", "optionThirteen", "optionFourteen",
     };
 
     [Fact]
