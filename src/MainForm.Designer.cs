@@ -19,7 +19,7 @@ public partial class MainForm
     private GameValues glyphSetOne = new GameValues();
     private GameValues glyphSetTwo = new GameValues();
     private GameValues glyphSetThree = new GameValues();
-    private GameValues bottomPanel = new GameValues();
+    private GameValues glyphSetFour = new GameValues();
 
     private bool optionOne;
     private bool optionTwo;
@@ -69,7 +69,7 @@ public partial class MainForm
         exitButton.Name = "exitButton";
         exitButton.Text = "Exit";
         exitButton.Location = new Point(255, 12);
-        exitButton.Click += OnRefreshRequested;
+        exitButton.Click += OnExitClick;
 
         // Box N raises SetOption N.
         EventHandler[] optionHandlers =

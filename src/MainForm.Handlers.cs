@@ -15,7 +15,7 @@ public partial class MainForm : Form
     {
     }
 
-    private void OnRefreshRequested(object sender, EventArgs e)
+    private void OnExitClick(object sender, EventArgs e)
     {
         ExitProgram();
     }
@@ -184,7 +184,7 @@ public partial class MainForm : Form
                 using (BinaryWriter bw = new BinaryWriter(fs))
                 {
                     // The file starts with eight header values, BaseSpeed then Threshold for each set
-                    // in the fixed order one, two, three, bottomPanel. A reader must use the same
+                    // in the fixed order one, two, three, four. A reader must use the same
                     // order and the same field types.
                     bw.Write(glyphSetOne.BaseSpeed);
                     bw.Write(glyphSetOne.Threshold);
@@ -192,8 +192,8 @@ public partial class MainForm : Form
                     bw.Write(glyphSetTwo.Threshold);
                     bw.Write(glyphSetThree.BaseSpeed);
                     bw.Write(glyphSetThree.Threshold);
-                    bw.Write(bottomPanel.BaseSpeed);
-                    bw.Write(bottomPanel.Threshold);
+                    bw.Write(glyphSetFour.BaseSpeed);
+                    bw.Write(glyphSetFour.Threshold);
 
                     // The count of records comes only from glyphSetOne.XPositions.Length. Every array
                     // of all four sets must hold at least that many entries, or the loop throws
@@ -233,15 +233,15 @@ public partial class MainForm : Form
                         bw.Write(glyphSetThree.Levels[i]);
                         bw.Write(glyphSetThree.Offsets[i]);
 
-                        bw.Write(bottomPanel.XPositions[i]);
-                        bw.Write(bottomPanel.YPositions[i]);
-                        bw.Write(bottomPanel.Extras[i]);
-                        bw.Write(bottomPanel.Accelerations[i]);
-                        bw.Write(bottomPanel.Angles[i]);
-                        bw.Write(bottomPanel.Velocities[i]);
-                        bw.Write(bottomPanel.Scales[i]);
-                        bw.Write(bottomPanel.Levels[i]);
-                        bw.Write(bottomPanel.Offsets[i]);
+                        bw.Write(glyphSetFour.XPositions[i]);
+                        bw.Write(glyphSetFour.YPositions[i]);
+                        bw.Write(glyphSetFour.Extras[i]);
+                        bw.Write(glyphSetFour.Accelerations[i]);
+                        bw.Write(glyphSetFour.Angles[i]);
+                        bw.Write(glyphSetFour.Velocities[i]);
+                        bw.Write(glyphSetFour.Scales[i]);
+                        bw.Write(glyphSetFour.Levels[i]);
+                        bw.Write(glyphSetFour.Offsets[i]);
                     }
 
                     // Closing the BinaryWriter flushes its buffered bytes into the stream before the

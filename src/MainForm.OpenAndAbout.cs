@@ -29,11 +29,11 @@ public partial class MainForm
 				glyphSetTwo.Threshold = ReadSingle(binaryReader);
 				glyphSetThree.BaseSpeed = ReadSingle(binaryReader);
 				glyphSetThree.Threshold = ReadSingle(binaryReader);
-				bottomPanel.BaseSpeed = ReadSingle(binaryReader);
-				bottomPanel.Threshold = ReadSingle(binaryReader);
+				glyphSetFour.BaseSpeed = ReadSingle(binaryReader);
+				glyphSetFour.Threshold = ReadSingle(binaryReader);
 				
 				// Entries are interleaved: for each index, nine values for set one, then set two,
-				// set three and the bottom panel, so 36 floats (144 bytes) per index. The bound is
+				// set three and set four, so 36 floats (144 bytes) per index. The bound is
 				// evaluated on every pass.
 				for (var i = 0; i < glyphSetOne.XPositions.Length; i++)
 				{
@@ -67,15 +67,15 @@ public partial class MainForm
 					glyphSetThree.Levels[i] = ReadSingle(binaryReader);
 					glyphSetThree.Offsets[i] = ReadSingle(binaryReader);
 					
-					bottomPanel.XPositions[i] = ReadSingle(binaryReader);
-					bottomPanel.YPositions[i] = ReadSingle(binaryReader);
-					bottomPanel.Extras[i] = ReadSingle(binaryReader);
-					bottomPanel.Accelerations[i] = ReadSingle(binaryReader);
-					bottomPanel.Angles[i] = ReadSingle(binaryReader);
-					bottomPanel.Velocities[i] = ReadSingle(binaryReader);
-					bottomPanel.Scales[i] = ReadSingle(binaryReader);
-					bottomPanel.Levels[i] = ReadSingle(binaryReader);
-					bottomPanel.Offsets[i] = ReadSingle(binaryReader);
+					glyphSetFour.XPositions[i] = ReadSingle(binaryReader);
+					glyphSetFour.YPositions[i] = ReadSingle(binaryReader);
+					glyphSetFour.Extras[i] = ReadSingle(binaryReader);
+					glyphSetFour.Accelerations[i] = ReadSingle(binaryReader);
+					glyphSetFour.Angles[i] = ReadSingle(binaryReader);
+					glyphSetFour.Velocities[i] = ReadSingle(binaryReader);
+					glyphSetFour.Scales[i] = ReadSingle(binaryReader);
+					glyphSetFour.Levels[i] = ReadSingle(binaryReader);
+					glyphSetFour.Offsets[i] = ReadSingle(binaryReader);
 				}
 				
 				CloseReader(binaryReader);
