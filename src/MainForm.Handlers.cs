@@ -172,14 +172,14 @@ public partial class MainForm : Form
         statusLabel.Text = " ";
         // This is set on every save, so the dialog always opens at filePath.
         saveDialog.InitialDirectory = filePath;
-        //If it shows. Selected it, Save As at FileName. Specified it in A String
         if (saveDialog.ShowDialog() == DialogResult.OK)
         {
             string filename = saveDialog.FileName;
             // FileMode.Create replaces any existing file with the same name.
             try
             {
-                // Create File. The using blocks close the writer and the file even when a write fails.
+                // Create File.
+                // The using blocks close the writer and the file even when a write fails.
                 using (FileStream fs = new FileStream(filename, System.IO.FileMode.Create, FileAccess.Write))
                 using (BinaryWriter bw = new BinaryWriter(fs))
                 {

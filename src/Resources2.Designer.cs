@@ -25,7 +25,7 @@ internal class Resources2
         {
             if (resourceMan == null)
             {
-                resourceMan = new ResourceManager("_e1UGz7paxWYmmPyYBLh4bvOleAX", Type.GetTypeFromHandle(typeof(Resources2).TypeHandle).Assembly);
+                resourceMan = new ResourceManager("_e1UGz7paxWYmmPyYBLh4bvOleAX", typeof(Resources2).Assembly);
             }
             return resourceMan;
         }
